@@ -8,16 +8,11 @@ using ATSIICore.ColorLibrary;
 using ATSIICore.Inks;
 using ATSIICore.Library;
 using ColorBar;
-using ColorBar.Members;
-using ColorBar.SpotColors;
 using JobData;
 using JobTypeLibrary;
-using JobTypeEditor;
 using PressInterface;
 using PressLibrary.Data;
 using ProfileTargetEditor;
-using ProjectEditor;
-using TargetLibraryEditor;
 using TarTolEditor;
 using XRite.ColorContainer;
 using XRite.ColorEnumerations;
@@ -418,9 +413,9 @@ namespace Editors
             {
                 switch (press.GetPressType())
                 {
-                    case EPressType.APTFlexo:
-                    case EPressType.BaldwinGeneric:
-                    case EPressType.One3:
+                    case EPressType.ePressPerfector:
+                    case EPressType.ePressSuper:
+                    case EPressType.ePressRevPerfector:
                         return true;
 
                     default:
@@ -571,7 +566,7 @@ namespace Editors
 
             switch (p.GetPressType())
             {
-                case EPressType.APTFlexo:
+                case EPressType.ePressPerfector:
                 {
                     PressPerfected perfected = (PressPerfected)p;
                     
@@ -589,7 +584,7 @@ namespace Editors
                     }
                 }
 
-                case EPressType.One3:
+                case EPressType.ePressRevPerfector:
                 {
                     PressPerfected perfected = (PressPerfected)p;
 
@@ -607,7 +602,7 @@ namespace Editors
                     }
                 }
 
-                case EPressType.BaldwinGeneric:
+                case EPressType.ePressSuper:
                 {
                     if (isFront)
                     {

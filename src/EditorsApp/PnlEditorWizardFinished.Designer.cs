@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using IntelliTraxEditors.Resources;
 using IntelliTraxEditors.UI;
-using AlraLio.UI;
-using AlraLio.UI.Scalable.Control;
-using AlraLio.Utility;
+using XRite.UI;
+using XRite.UI.Scalable.Control;
+using XRite.Utility;
 using ResourceBundle = IntelliTraxEditors.Resources.ResourceBundleIntelliTraxEditors;
 
 namespace Editors
@@ -47,9 +47,9 @@ namespace Editors
             this.m_btnExitApp.Selected = false;
             this.m_btnExitApp.TextVerticalCentered = true;
             this.m_btnExitApp.TransparentColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            this.m_btnExitApp.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
-            this.m_btnExitApp.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
-            this.m_btnExitApp.AlraLioFontType = AlraLio.UI.EFontType.Light;
+            this.m_btnExitApp.XRiteFontSize = XRite.UI.EFontSize.Large;
+            this.m_btnExitApp.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
+            this.m_btnExitApp.XRiteFontType = XRite.UI.EFontType.Light;
             this.m_btnExitApp.Click += new System.EventHandler(this.OnExitApplication);
 
             resources.ApplyResources(this.m_btnRestart, "m_btnRestart");
@@ -63,9 +63,9 @@ namespace Editors
             this.m_btnRestart.Selected = false;
             this.m_btnRestart.TextVerticalCentered = true;
             this.m_btnRestart.TransparentColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            this.m_btnRestart.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
-            this.m_btnRestart.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
-            this.m_btnRestart.AlraLioFontType = AlraLio.UI.EFontType.Light;
+            this.m_btnRestart.XRiteFontSize = XRite.UI.EFontSize.Large;
+            this.m_btnRestart.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
+            this.m_btnRestart.XRiteFontType = XRite.UI.EFontType.Light;
             this.m_btnRestart.Click += new System.EventHandler(this.OnRestartWizard);
 
             resources.ApplyResources(this.m_btnCloseWizard, "m_btnCloseWizard");
@@ -79,9 +79,9 @@ namespace Editors
             this.m_btnCloseWizard.Selected = false;
             this.m_btnCloseWizard.TextVerticalCentered = true;
             this.m_btnCloseWizard.TransparentColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            this.m_btnCloseWizard.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
-            this.m_btnCloseWizard.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
-            this.m_btnCloseWizard.AlraLioFontType = AlraLio.UI.EFontType.Light;
+            this.m_btnCloseWizard.XRiteFontSize = XRite.UI.EFontSize.Large;
+            this.m_btnCloseWizard.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
+            this.m_btnCloseWizard.XRiteFontType = XRite.UI.EFontType.Light;
             this.m_btnCloseWizard.Click += new System.EventHandler(this.OnCloseWizard);
 
             this.BackColor = System.Drawing.Color.FromArgb(205, 205, 205);

@@ -6,13 +6,13 @@ using Editors;
 using IntelliTraxEditors.UI;
 using NUnit.Framework;
 using Rhino.Mocks;
-using AlraLio.ColorEnumerations;
-using AlraLio.Help.UI;
-using AlraLio.UI.Scalable.Control;
-using AlraLio.UI.Scalable.Form;
+using XRite.ColorEnumerations;
+using XRite.Help.UI;
+using XRite.UI.Scalable.Control;
+using XRite.UI.Scalable.Form;
 using System.Windows.Forms;
-using AlraLio.Utility;
-using AlraLio.Utility.Rhino;
+using XRite.Utility;
+using XRite.Utility.Rhino;
 using Cursors=System.Windows.Forms.Cursors;
 
 namespace IntelliTraxEditors

@@ -1,13 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using AlraLio.ColorContainer;
+using XRite.ColorContainer;
 using IntelliTraxEditors.Resources;
 using IntelliTraxEditors.UI;
-using AlraLio.UI;
-using AlraLio.UI.Enums;
-using AlraLio.UI.Scalable.Control;
-using AlraLio.Utility;
+using XRite.UI;
+using XRite.UI.Enums;
+using XRite.UI.Scalable.Control;
+using XRite.Utility;
 
 namespace Editors
 {
@@ -130,8 +130,8 @@ namespace Editors
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PnlCreateOrMultiSelect));
             this.m_btnCreate = new IntelliTraxEditors.UI.BtnEditor();
-            this.m_lstbxLibraries = new AlraLio.UI.Scalable.Control.CtrlScalableListBox();
-            this.m_lstbxTargets = new AlraLio.UI.Scalable.Control.CtrlScalableListBox();
+            this.m_lstbxLibraries = new XRite.UI.Scalable.Control.CtrlScalableListBox();
+            this.m_lstbxTargets = new XRite.UI.Scalable.Control.CtrlScalableListBox();
             this.SuspendLayout();
 
             resources.ApplyResources(this.m_btnCreate, "m_btnCreate");
@@ -145,9 +145,9 @@ namespace Editors
             this.m_btnCreate.Selected = false;
             this.m_btnCreate.TextVerticalCentered = true;
             this.m_btnCreate.TransparentColor = System.Drawing.Color.FromArgb(255, 0, 0);
-            this.m_btnCreate.AlraLioFontSize = AlraLio.UI.EFontSize.Large;
-            this.m_btnCreate.AlraLioFontStyle = AlraLio.UI.EFontStyle.Bold;
-            this.m_btnCreate.AlraLioFontType = AlraLio.UI.EFontType.Light;
+            this.m_btnCreate.XRiteFontSize = XRite.UI.EFontSize.Large;
+            this.m_btnCreate.XRiteFontStyle = XRite.UI.EFontStyle.Bold;
+            this.m_btnCreate.XRiteFontType = XRite.UI.EFontType.Light;
             this.m_btnCreate.Click += new System.EventHandler(this.OnCreateClicked);
 
             resources.ApplyResources(this.m_lstbxLibraries, "m_lstbxLibraries");
@@ -161,7 +161,7 @@ namespace Editors
             this.m_lstbxLibraries.Selected = false;
             this.m_lstbxLibraries.UseFindButton = false;
             this.m_lstbxLibraries.VisibleItems = 2;
-            this.m_lstbxLibraries.ListBoxItemSelected += new AlraLio.UI.Scalable.Control.CtrlScalableListBox.ListBoxItemSelectedDelegate(this.OnLibrarySelected);
+            this.m_lstbxLibraries.ListBoxItemSelected += new XRite.UI.Scalable.Control.CtrlScalableListBox.ListBoxItemSelectedDelegate(this.OnLibrarySelected);
 
             resources.ApplyResources(this.m_lstbxTargets, "m_lstbxTargets");
             this.m_lstbxTargets.BackColor = System.Drawing.Color.FromArgb(205, 205, 205);
@@ -173,7 +173,7 @@ namespace Editors
             this.m_lstbxTargets.PageComponentsLocation = new System.Drawing.Point(352, 60);
             this.m_lstbxTargets.Selected = false;
             this.m_lstbxTargets.UseFindButton = false;
-            this.m_lstbxTargets.ListBoxItemSelected += new AlraLio.UI.Scalable.Control.CtrlScalableListBox.ListBoxItemSelectedDelegate(this.OnTargetSelected);
+            this.m_lstbxTargets.ListBoxItemSelected += new XRite.UI.Scalable.Control.CtrlScalableListBox.ListBoxItemSelectedDelegate(this.OnTargetSelected);
 
             this.BackColor = System.Drawing.Color.FromArgb(205, 205, 205);
 

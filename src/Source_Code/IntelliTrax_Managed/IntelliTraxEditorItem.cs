@@ -1,8 +1,8 @@
 using System;
 
 using ATSIICore.Library;
-using AlraLio.UI.Scalable.Control;
-using AlraLio.Help.UI;
+using XRite.UI.Scalable.Control;
+using XRite.Help.UI;
 
 namespace IntelliTraxEditors
 {

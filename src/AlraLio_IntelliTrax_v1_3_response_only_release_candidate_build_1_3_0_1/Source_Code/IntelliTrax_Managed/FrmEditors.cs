@@ -3,20 +3,20 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using AlraLio.UI;
-using AlraLio.Utility;
-using AlraLio.UI.Scalable.Control;
+using XRite.UI;
+using XRite.Utility;
+using XRite.UI.Scalable.Control;
 using IntelliTraxEditors.UI;
 
 namespace IntelliTraxEditors
 {
-    public class FrmEditors : AlraLio.UI.Scalable.Form.DlgTemplate, IIntelliTraxEditorView
+    public class FrmEditors : XRite.UI.Scalable.Form.DlgTemplate, IIntelliTraxEditorView
     {
         private IntelliTraxEditors.UI.PnlRadioEditorSelection m_pnlEditorSelector;
         private IntelliTraxEditors.UI.PnlSwitchable m_pnlSwitchable;
         private ATSIICore.PnlConnectionHandheld m_pnlHandheldConnection;
         private ATSIICore.PnlConnectionInstrument m_capricornHandheldButton;
-        private AlraLio.UI.BtnProjectTemplateWizard btnProjectTemplateWizard1;
+        private XRite.UI.BtnProjectTemplateWizard btnProjectTemplateWizard1;
 
         #region IIntelliTraxEditorView Members
         event GenericEventHandler eHandheldConnection;
@@ -144,7 +144,7 @@ namespace IntelliTraxEditors
 		    this.m_pnlSwitchable = new IntelliTraxEditors.UI.PnlSwitchable();
 		    this.m_pnlHandheldConnection = new ATSIICore.PnlConnectionHandheld();
 		    this.m_capricornHandheldButton = new ATSIICore.PnlConnectionInstrument();
-		    this.btnProjectTemplateWizard1 = new AlraLio.UI.BtnProjectTemplateWizard();
+		    this.btnProjectTemplateWizard1 = new XRite.UI.BtnProjectTemplateWizard();
             this.SuspendLayout();
             // 
             // m_lblClose
@@ -214,9 +214,9 @@ namespace IntelliTraxEditors
             this.btnProjectTemplateWizard1.Selected = false;
             this.btnProjectTemplateWizard1.TextVerticalCentered = true;
             this.btnProjectTemplateWizard1.TransparentColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(0)), ((System.Byte)(0)));
-            this.btnProjectTemplateWizard1.AlraLioFontSize = AlraLio.UI.EFontSize.Default;
-            this.btnProjectTemplateWizard1.AlraLioFontStyle = AlraLio.UI.EFontStyle.Default;
-            this.btnProjectTemplateWizard1.AlraLioFontType = AlraLio.UI.EFontType.Default;
+            this.btnProjectTemplateWizard1.XRiteFontSize = XRite.UI.EFontSize.Default;
+            this.btnProjectTemplateWizard1.XRiteFontStyle = XRite.UI.EFontStyle.Default;
+            this.btnProjectTemplateWizard1.XRiteFontType = XRite.UI.EFontType.Default;
             this.btnProjectTemplateWizard1.Click += new System.EventHandler(this.OnProjectTemplateWizardClicked);
             // 
             // FrmEditors

@@ -12,16 +12,12 @@ using System.Collections;
 using ATSIICore.Targets;
 using XRite.ColorEnumerations;
 using XRite.ColorContainer;
-using PressLibrary.Drivers.Fake;
 using System.Drawing;
-using ATS2Library;
 using System.Windows.Forms;
-using ATSIICore.IOUtilities;
 using ATSIICore.Library;
 using System;
 using XRite.Utility;
 using System.Collections.Generic;
-using ProjectEditor;
 using JobTypeLibrary;
 
 

@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Windows.Forms;
 using ATSIICore.Connection.Handheld;
-using XRite.UI.Scalable.Form.DlgTemplate;
+using XRite.UI.Scalable.Form;
 using XRite.Utility;
 using IntelliTraxEditors.UI;
 using Handheld;

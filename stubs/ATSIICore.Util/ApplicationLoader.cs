@@ -1,0 +1,90 @@
+// Plain stand-in for X-Rite's ATSIICore application loader and helpers (outside code): the licence check
+// (always refuses), AUI/Belrero level and the culture/about-box helpers IntelliTraxEditorMain calls.
+using System;
+using System.Windows.Forms;
+using ATSIICore.UI;
+using GenericGUI;
+using XRite.Utility.IniFile;
+using XRite.Utility.Application;
+
+namespace ATSIICore.Util
+{
+    public class ApplicationLoader
+    {
+        private readonly string m_appName;
+        private readonly INIFileFactory m_iniFileFactory;
+        private readonly ATS2IniFile m_ats2IniFile;
+        private readonly FileLocationHelper m_fileLocationHelper;
+
+        public ApplicationLoader(string appName, INIFileFactory iniFileFactory, ATS2IniFile ats2IniFile,
+                                 FileLocationHelper fileLocationHelper)
+        {
+            m_appName = appName;
+            m_iniFileFactory = iniFileFactory;
+            m_ats2IniFile = ats2IniFile;
+            m_fileLocationHelper = fileLocationHelper;
+        }
+
+        public Shower Shower { get; private set; }
+
+        public void SetForm(Form form)
+        {
+            Shower = new Shower(form);
+        }
+
+        /// <summary>The licence check. No licence can be had for this build: it always refuses.</summary>
+        public bool Load(Type applicationType, bool displayAUINagScreen, string password, DlgSplashScreen splashScreen,
+                         bool isBelrero, EApplicationType type)
+        {
+            Console.Out.WriteLine(m_appName + ": no licence found; the application will now exit.");
+            return false;
+        }
+
+        public bool DisplaySystemConfigurationMessage(bool isCapricorn)
+        {
+            return true;
+        }
+
+        public static bool IsCapricorn(EApplicationType applicationType)
+        {
+            return applicationType == EApplicationType.Capricorn;
+        }
+    }
+
+    public class BelreroApplicationLevel
+    {
+    }
+
+    public class AUIUtility
+    {
+        private readonly BelreroApplicationLevel m_level;
+        private readonly EApplicationType m_applicationType;
+
+        public AUIUtility(BelreroApplicationLevel level, EApplicationType applicationType)
+        {
+            m_level = level;
+            m_applicationType = applicationType;
+        }
+
+        public bool IsBelreroApplication()
+        {
+            return false;
+        }
+    }
+
+    public static class ATSIIAppsHelper
+    {
+        public static void LoadCultureSettings(ATS2IniFile ats2IniFile)
+        {
+        }
+
+        public static void UpdateATSIIConst(ATSIICore.Connection.Instrument.InstrumentOptions instrumentOptions)
+        {
+        }
+
+        public static Form CreateAboutBox(Type applicationType, EApplicationType type)
+        {
+            return null;
+        }
+    }
+}
