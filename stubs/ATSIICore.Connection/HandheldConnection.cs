@@ -29,11 +29,8 @@ namespace ATSIICore.Connection.Handheld
 
     public class CapricornHandheldConnectionLauncher : IHandheldConnectionLauncher
     {
-        private readonly IntelliTraxConnectionConstructor m_constructor;
-
         public CapricornHandheldConnectionLauncher(IntelliTraxConnectionConstructor constructor)
         {
-            m_constructor = constructor;
         }
 
         public void Launch(IWin32Window owner)
@@ -44,13 +41,8 @@ namespace ATSIICore.Connection.Handheld
 
     public class HandheldConnectionLauncher : IHandheldConnectionLauncher
     {
-        private readonly HandheldConnectionConstructor m_constructor;
-        private readonly Shower m_shower;
-
         public HandheldConnectionLauncher(HandheldConnectionConstructor constructor, Shower shower)
         {
-            m_constructor = constructor;
-            m_shower = shower;
         }
 
         public void Launch(IWin32Window owner)
@@ -61,15 +53,8 @@ namespace ATSIICore.Connection.Handheld
 
     public class HandheldConnectionConstructor
     {
-        private readonly HandheldConnectionModel m_model;
-        private readonly HandheldDeviceManager m_handheldManager;
-        private readonly Shower m_shower;
-
         public HandheldConnectionConstructor(HandheldConnectionModel model, HandheldDeviceManager handheldManager, Shower shower)
         {
-            m_model = model;
-            m_handheldManager = handheldManager;
-            m_shower = shower;
         }
     }
 
@@ -83,21 +68,10 @@ namespace ATSIICore.Connection.Handheld
 
     public class HandheldConnectionModel
     {
-        private readonly SerialPortSystemInfoDefaults m_defaults;
-        private readonly HandheldDeviceManager m_handheldManager;
-        private readonly string m_instrumentName;
-        private readonly HandheldDeviceManager m_deviceManager;
-        private readonly SerialPortCommunicationHandler m_communicationHandler;
-
         public HandheldConnectionModel(SerialPortSystemInfoDefaults defaults, HandheldDeviceManager handheldManager,
                                        string instrumentName, HandheldDeviceManager deviceManager,
                                        SerialPortCommunicationHandler communicationHandler)
         {
-            m_defaults = defaults;
-            m_handheldManager = handheldManager;
-            m_instrumentName = instrumentName;
-            m_deviceManager = deviceManager;
-            m_communicationHandler = communicationHandler;
         }
     }
 
@@ -122,13 +96,8 @@ namespace ATSIICore.Connection.Handheld
 
     public class HandheldEventHelper
     {
-        private readonly HandheldDeviceManagerInstanceGetter m_instanceGetter;
-        private readonly VirtualHandheldHelperFactory m_helperFactory;
-
         public HandheldEventHelper(HandheldDeviceManagerInstanceGetter instanceGetter, VirtualHandheldHelperFactory helperFactory)
         {
-            m_instanceGetter = instanceGetter;
-            m_helperFactory = helperFactory;
         }
     }
 }

@@ -19,11 +19,8 @@ namespace ATSIICore.Connection.Instrument
 {
     public class InstrumentOptions
     {
-        private readonly INIFileFactory m_iniFileFactory;
-
         public InstrumentOptions(INIFileFactory iniFileFactory)
         {
-            m_iniFileFactory = iniFileFactory;
         }
 
         public uint GetCapricornPort()
@@ -52,11 +49,8 @@ namespace ATSIICore.Connection.Instrument
 
     public class ThreadSafeInstrument
     {
-        private readonly InstrumentOptions m_instrumentOptions;
-
         public ThreadSafeInstrument(InstrumentOptions instrumentOptions)
         {
-            m_instrumentOptions = instrumentOptions;
         }
     }
 }
@@ -65,49 +59,26 @@ namespace ATSIICore.Connection
 {
     public class KeepAliveTimer
     {
-        private readonly SynchronizedTimer m_timer;
-
         public KeepAliveTimer(SynchronizedTimer timer)
         {
-            m_timer = timer;
         }
     }
 
     public class CapricornInstrumentConnectionWrapper : ICapricornIO
     {
-        private readonly ThreadSafeInstrument m_instrument;
-        private readonly InstrumentOptions m_instrumentOptions;
-        private readonly KeepAliveTimer m_keepAliveTimer;
-
         public CapricornInstrumentConnectionWrapper(ThreadSafeInstrument instrument, InstrumentOptions instrumentOptions,
                                                     KeepAliveTimer keepAliveTimer)
         {
-            m_instrument = instrument;
-            m_instrumentOptions = instrumentOptions;
-            m_keepAliveTimer = keepAliveTimer;
         }
     }
 
     /// <summary>Creates the Capricorn connection; the instrument is never found, so it is never connected.</summary>
     public class CapricornConnectionCreator : IHandheldConnectionStatus, IInstrumentOpticsType
     {
-        private readonly ICapricornIO m_capricornIO;
-        private readonly IErrorBroadcaster m_errorBroadcaster;
-        private readonly ICapricornCommandFactory m_commandFactory;
-        private readonly IErrorChecker m_errorChecker;
-        private readonly InstrumentOptions m_instrumentOptions;
-        private readonly IConfigurationSettings m_configurationSettings;
-
         public CapricornConnectionCreator(ICapricornIO capricornIO, IErrorBroadcaster errorBroadcaster,
                                           ICapricornCommandFactory commandFactory, IErrorChecker errorChecker,
                                           InstrumentOptions instrumentOptions, IConfigurationSettings configurationSettings)
         {
-            m_capricornIO = capricornIO;
-            m_errorBroadcaster = errorBroadcaster;
-            m_commandFactory = commandFactory;
-            m_errorChecker = errorChecker;
-            m_instrumentOptions = instrumentOptions;
-            m_configurationSettings = configurationSettings;
         }
 
         public bool IsDeviceConnected
@@ -129,15 +100,6 @@ namespace ATSIICore.Connection
 
     public class SimpleCapricornConnectionModel : IIntelliTraxConnectionModel
     {
-        private readonly CapricornConnectionCreator m_connectionCreator;
-        private readonly ICalibrate m_calibrate;
-        private readonly HandheldDeviceManager m_handheldManager;
-        private readonly ThreadSafeInstrument m_instrument;
-        private readonly InstrumentOptions m_instrumentOptions;
-        private readonly IHandheldConnectionStatus m_connectionStatus;
-        private readonly GenericStationButtonReceiverContainer m_receiverContainer;
-        private readonly MeasureCapricornPaperInfoLauncher m_paperInfoLauncher;
-
         public SimpleCapricornConnectionModel(CapricornConnectionCreator connectionCreator,
                                               IInstrumentOpticsType opticsType,
                                               ICalibrate calibrate,
@@ -149,14 +111,6 @@ namespace ATSIICore.Connection
                                               GenericStationButtonReceiverContainer receiverContainer,
                                               MeasureCapricornPaperInfoLauncher paperInfoLauncher)
         {
-            m_connectionCreator = connectionCreator;
-            m_calibrate = calibrate;
-            m_handheldManager = handheldManager;
-            m_instrument = instrument;
-            m_instrumentOptions = instrumentOptions;
-            m_connectionStatus = connectionStatus;
-            m_receiverContainer = receiverContainer;
-            m_paperInfoLauncher = paperInfoLauncher;
         }
 
         public bool Connected
@@ -176,24 +130,11 @@ namespace ATSIICore.Connection
 
     public class IntelliTraxConnectionConstructor
     {
-        private readonly IIntelliTraxConnectionModel m_connectionModel;
-        private readonly Shower m_shower;
-        private readonly CalibrationCheckReportGenerator m_reportGenerator;
-        private readonly HelpShower m_helpShower;
-        private readonly ILEDController m_ledController;
-        private readonly GenericStationButtonReceiverContainer m_receiverContainer;
-
         public IntelliTraxConnectionConstructor(IIntelliTraxConnectionModel connectionModel, Shower shower,
                                                 CalibrationCheckReportGenerator reportGenerator, HelpShower helpShower,
                                                 ILEDController ledController,
                                                 GenericStationButtonReceiverContainer receiverContainer)
         {
-            m_connectionModel = connectionModel;
-            m_shower = shower;
-            m_reportGenerator = reportGenerator;
-            m_helpShower = helpShower;
-            m_ledController = ledController;
-            m_receiverContainer = receiverContainer;
         }
     }
 }

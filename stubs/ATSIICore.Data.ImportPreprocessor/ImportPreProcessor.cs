@@ -24,18 +24,9 @@ namespace ATSIICore.Data.ImportPreprocessor
 
     public class TargetImportPreProcessor : ITargetImportPreProcessor
     {
-        private readonly IXmlFactory m_xmlFactory;
-        private readonly IStreamFactory m_streamFactory;
-        private readonly IScanProcessor[] m_scanProcessors;
-        private readonly ITargetImportBodyProcessor m_bodyProcessor;
-
         public TargetImportPreProcessor(IXmlFactory xmlFactory, IStreamFactory streamFactory,
                                         IScanProcessor[] scanProcessors, ITargetImportBodyProcessor bodyProcessor)
         {
-            m_xmlFactory = xmlFactory;
-            m_streamFactory = streamFactory;
-            m_scanProcessors = scanProcessors;
-            m_bodyProcessor = bodyProcessor;
         }
     }
 }
@@ -44,35 +35,22 @@ namespace TarTolEditor.Data.ImportPreprocessor
 {
     public class FieldSearcher
     {
-        private readonly string[] m_fieldNames;
-
         public FieldSearcher(string[] fieldNames)
         {
-            m_fieldNames = fieldNames;
         }
     }
 
     public class ColorDataScanProcessor : IScanProcessor
     {
-        private readonly ITargetImportBodyProcessor m_bodyProcessor;
-        private readonly FieldSearcher m_fieldSearcher;
-
         public ColorDataScanProcessor(ITargetImportBodyProcessor bodyProcessor, FieldSearcher fieldSearcher)
         {
-            m_bodyProcessor = bodyProcessor;
-            m_fieldSearcher = fieldSearcher;
         }
     }
 
     public class TargetColorScanProcessor : IScanProcessor
     {
-        private readonly ITargetImportBodyProcessor m_bodyProcessor;
-        private readonly FieldSearcher m_fieldSearcher;
-
         public TargetColorScanProcessor(ITargetImportBodyProcessor bodyProcessor, FieldSearcher fieldSearcher)
         {
-            m_bodyProcessor = bodyProcessor;
-            m_fieldSearcher = fieldSearcher;
         }
     }
 }

@@ -20,11 +20,8 @@ namespace ATSIICore.Targets
 
     public class TargetSerializer<T> : ITargetSerializer<T>
     {
-        private readonly ITargetImportPreProcessor m_preProcessor;
-
         public TargetSerializer(ITargetImportPreProcessor preProcessor)
         {
-            m_preProcessor = preProcessor;
         }
     }
 
@@ -38,37 +35,22 @@ namespace ATSIICore.Targets
 
     public class DefaultTargetFactory
     {
-        private readonly IDefaultSettingsDataSource m_defaultSettings;
-        private readonly IValidPrintContrast m_validPrintContrast;
-
         public DefaultTargetFactory(IDefaultSettingsDataSource defaultSettings, IValidPrintContrast validPrintContrast)
         {
-            m_defaultSettings = defaultSettings;
-            m_validPrintContrast = validPrintContrast;
         }
     }
 
     public class DefaultTargetGenerator
     {
-        private readonly DefaultTargetFactory m_factory;
-        private readonly TarTolTargetCalculator m_calculator;
-        private readonly bool m_isSpectroEye;
-
         public DefaultTargetGenerator(DefaultTargetFactory factory, TarTolTargetCalculator calculator, bool isSpectroEye)
         {
-            m_factory = factory;
-            m_calculator = calculator;
-            m_isSpectroEye = isSpectroEye;
         }
     }
 
     public class TargetImportLogic
     {
-        private readonly IConfigurationSettings m_configurationSettings;
-
         public TargetImportLogic(IConfigurationSettings configurationSettings)
         {
-            m_configurationSettings = configurationSettings;
         }
     }
 }
@@ -77,11 +59,8 @@ namespace ATSIICore.TargetTolerance
 {
     public class TarTolTargetCalculator
     {
-        private readonly double m_factor;
-
         public TarTolTargetCalculator(double factor)
         {
-            m_factor = factor;
         }
     }
 }

@@ -7,15 +7,8 @@ namespace ATSIICore.UI
 {
     public class SplashScreenSettings
     {
-        private readonly bool m_isBelrero;
-        private readonly bool m_isCapricorn;
-        private readonly bool m_isDensityOnly;
-
         public SplashScreenSettings(bool isBelrero, bool isCapricorn, bool isDensityOnly)
         {
-            m_isBelrero = isBelrero;
-            m_isCapricorn = isCapricorn;
-            m_isDensityOnly = isDensityOnly;
         }
     }
 
@@ -73,11 +66,8 @@ namespace ATSIICore.UI
 
     public class ShowerWaitDialog
     {
-        private readonly IWin32Window m_owner;
-
         public ShowerWaitDialog(IWin32Window owner)
         {
-            m_owner = owner;
         }
     }
 

@@ -12,17 +12,11 @@ namespace ATSIICore.Util
     public class ApplicationLoader
     {
         private readonly string m_appName;
-        private readonly INIFileFactory m_iniFileFactory;
-        private readonly ATS2IniFile m_ats2IniFile;
-        private readonly FileLocationHelper m_fileLocationHelper;
 
         public ApplicationLoader(string appName, INIFileFactory iniFileFactory, ATS2IniFile ats2IniFile,
                                  FileLocationHelper fileLocationHelper)
         {
             m_appName = appName;
-            m_iniFileFactory = iniFileFactory;
-            m_ats2IniFile = ats2IniFile;
-            m_fileLocationHelper = fileLocationHelper;
         }
 
         public Shower Shower { get; private set; }
@@ -57,13 +51,8 @@ namespace ATSIICore.Util
 
     public class AUIUtility
     {
-        private readonly BelreroApplicationLevel m_level;
-        private readonly EApplicationType m_applicationType;
-
         public AUIUtility(BelreroApplicationLevel level, EApplicationType applicationType)
         {
-            m_level = level;
-            m_applicationType = applicationType;
         }
 
         public bool IsBelreroApplication()

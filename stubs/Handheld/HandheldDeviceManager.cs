@@ -12,7 +12,6 @@ namespace Handheld
     public class HandheldDeviceManager : IHandheldConnectionStatus
     {
         private static readonly HandheldDeviceManager s_instance = new HandheldDeviceManager();
-        private InstrumentOptions m_instrumentOptions;
 
         private HandheldDeviceManager()
         {
@@ -25,7 +24,6 @@ namespace Handheld
 
         public void SetInstrumentOptions(InstrumentOptions instrumentOptions)
         {
-            m_instrumentOptions = instrumentOptions;
         }
 
         public bool IsDeviceConnected

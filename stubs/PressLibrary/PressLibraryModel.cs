@@ -8,11 +8,8 @@ namespace PressLibrary
 {
     public class PressLibraryModel
     {
-        private readonly PressDataSourceFactory m_factory;
-
         public PressLibraryModel(PressDataSourceFactory factory)
         {
-            m_factory = factory;
         }
     }
 }
@@ -21,11 +18,8 @@ namespace PressLibrary.UI
 {
     public class PressLibraryShower
     {
-        private readonly IWin32Window m_owner;
-
         public PressLibraryShower(IWin32Window owner)
         {
-            m_owner = owner;
         }
     }
 }
@@ -38,11 +32,8 @@ namespace PressEditor
 
     public class InkWellsCalculator : IInkWellsCalculator
     {
-        private readonly TestableApplicationOptions m_applicationOptions;
-
         public InkWellsCalculator(TestableApplicationOptions applicationOptions)
         {
-            m_applicationOptions = applicationOptions;
         }
     }
 }

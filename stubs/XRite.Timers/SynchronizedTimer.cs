@@ -4,11 +4,8 @@ namespace XRite.Timers
 {
     public class SynchronizedTimer
     {
-        private readonly int m_interval;
-
         public SynchronizedTimer(int interval)
         {
-            m_interval = interval;
         }
     }
 }

@@ -27,11 +27,8 @@ namespace XRite.Utility.Application
 
     public class ApplicationInformation
     {
-        private readonly Type m_type;
-
         public ApplicationInformation(Type type)
         {
-            m_type = type;
         }
     }
 

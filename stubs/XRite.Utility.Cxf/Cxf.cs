@@ -10,11 +10,8 @@ namespace XRite.Utility.Cxf
 
     public class CxfPaletteBuilder : ICxfPaletteBuilder
     {
-        private readonly ApplicationInformation m_applicationInformation;
-
         public CxfPaletteBuilder(ApplicationInformation applicationInformation)
         {
-            m_applicationInformation = applicationInformation;
         }
     }
 }
