@@ -1,9 +1,15 @@
 // Plain stand-in for X-Rite's ATSIICore application loader and helpers (outside code): the licence check
-// (always refuses), AUI/Belrero level and the culture/about-box helpers IntelliTraxEditorMain calls.
+// (always refuses), AUI/Belrero level and the culture/about-box helpers IntelliTraxEditorMain calls. The About box is
+// a small working replacement: product name, version and build of the program.
 using System;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using ATSIICore.UI;
 using GenericGUI;
+using XRite.UI;
+using XRite.UI.Scalable.Control;
+using XRite.UI.Scalable.Form;
 using XRite.Utility.IniFile;
 using XRite.Utility.Application;
 
@@ -71,9 +77,22 @@ namespace ATSIICore.Util
         {
         }
 
+        /// <summary>The About box: the product name and version of the assembly of the type handed in, and the build.
+        /// Its Close key closes it.</summary>
         public static Form CreateAboutBox(Type applicationType, EApplicationType type)
         {
-            return null;
+            Assembly assembly = applicationType.Assembly;
+            var product = (AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute));
+            var aboutBox = new DlgTemplate { TitleText = "About", SizeOfDialog = new Size(400, 200) };
+            aboutBox.Controls.Add(new ScalableLabel
+                                      {
+                                          Location = new Point(20, 55),
+                                          Size = new Size(360, 80),
+                                          XRiteFontSize = EFontSize.MEDIUM,
+                                          Text = product.Product + "\r\nVersion " + assembly.GetName().Version +
+                                                 "\r\nBuild: " + type
+                                      });
+            return aboutBox;
         }
     }
 }

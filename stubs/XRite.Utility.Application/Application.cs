@@ -1,5 +1,5 @@
 // Plain stand-in for X-Rite's XRite.Utility.Application library (outside code): application type, single-instance check,
-// command line and application options as IntelliTraxEditorMain calls them.
+// command line and application options as IntelliTraxEditorMain calls them; the build comes from INTELLITRAX_APPLICATION_TYPE.
 using System;
 
 namespace XRite.Utility.Application
@@ -32,12 +32,19 @@ namespace XRite.Utility.Application
         }
     }
 
-    /// <summary>Application wide options: this build is the Capricorn build, spectral, not Belrero.</summary>
+    /// <summary>Application wide options: spectral, not Belrero. The build is the one named by the environment
+    /// variable INTELLITRAX_APPLICATION_TYPE (IntelliTrax or Capricorn); unset or unknown, the Capricorn build.</summary>
     public static class ApplicationOptions
     {
         public static EApplicationType ApplicationType
         {
-            get { return EApplicationType.Capricorn; }
+            get
+            {
+                return string.Equals(Environment.GetEnvironmentVariable("INTELLITRAX_APPLICATION_TYPE"), "IntelliTrax",
+                                     StringComparison.OrdinalIgnoreCase)
+                           ? EApplicationType.IntelliTrax
+                           : EApplicationType.Capricorn;
+            }
         }
 
         public static bool IsCapricorn()
