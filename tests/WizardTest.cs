@@ -118,7 +118,16 @@ namespace Editors
         }
 
         [Test]
-        public void NameAndNextShowThePressStep()
+        public void PerfectorUnitsAreNumberedWithinThePress()
+        {
+            EditorWizardModel model = CreateModel();
+            model.ProjectPressName = "Perfo";
+            CollectionAssert.AreEqual(new[] { 3, 4, 5, 6 }, Enumerable.Range(0, 4).Select(i => model.GetInkUnitDescription(i, true)));
+            CollectionAssert.AreEqual(new[] { 1, 2 }, Enumerable.Range(0, 2).Select(i => model.GetInkUnitDescription(i, false)));
+        }
+
+        [Test]
+        public void NameAndNextShowThePressStepThenThePaperStep()
         {
             var dlg = new DlgEditorWizard();
             new EditorWizardPresenter(CreateModel(), dlg, new Shower(dlg), new WizardHelpLauncher());
@@ -135,8 +144,17 @@ namespace Editors
                 Assert.AreEqual("Project Template Wizard - Press", dlg.TitleText);
                 Control presses = dlg.Controls.Find("m_pnlCreateOrSelect", true)[0];
                 Assert.IsTrue(presses.Visible);
-                CollectionAssert.AreEqual(new[] { "Perfo" }, presses.Controls.Find("m_ctrlListBoxLibrary", true)[0]
-                    .Controls.OfType<ListBox>().Single().Items.Cast<object>().Select(i => i.ToString()));
+                ListBox pressList = presses.Controls.Find("m_ctrlListBoxLibrary", true)[0].Controls.OfType<ListBox>().Single();
+                CollectionAssert.AreEqual(new[] { "Perfo" }, pressList.Items.Cast<object>().Select(i => i.ToString()));
+
+                // No colour library yet: the paper step still shows its own (empty) screen, and Next waits for a paper.
+                Directory.Delete(Path.Combine(_folder, "libraries"), true);
+                pressList.SelectedIndex = 0;
+                ((Button)dlg.Controls.Find("m_btnNext", true)[0]).PerformClick();
+                Assert.AreEqual("Project Template Wizard - Paper", dlg.TitleText);
+                Assert.IsFalse(presses.Visible);
+                Assert.IsTrue(dlg.Controls.Find("m_pnlCreateOrMultiSelect", true)[0].Visible);
+                Assert.IsFalse(dlg.Controls.Find("m_btnNext", true)[0].Enabled);
             }
             finally
             {

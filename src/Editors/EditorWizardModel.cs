@@ -574,7 +574,7 @@ namespace Editors
                     {
                         Int32 topInkUnitCount = InkUnitHelper.GetNumberOfFrontInkUnits(perfected);
 
-                        return inkwellIndex < topInkUnitCount ? inkwellIndex + perfected.TumblerLocation + 1 : 0;
+                        return inkwellIndex < topInkUnitCount ? inkwellIndex + InkUnitHelper.GetNumberOfBackInkUnits(perfected) + 1 : 0;
                     }
                     else
                     {
@@ -598,7 +598,7 @@ namespace Editors
                     {
                         Int32 bottomInkUnitCount = InkUnitHelper.GetNumberOfBackInkUnits(perfected);
 
-                        return inkwellIndex < bottomInkUnitCount ? inkwellIndex + perfected.TumblerLocation + 1 : 0;
+                        return inkwellIndex < bottomInkUnitCount ? inkwellIndex + InkUnitHelper.GetNumberOfFrontInkUnits(perfected) + 1 : 0;
                     }
                 }
 

@@ -93,6 +93,11 @@ namespace Editors
 
         Image GetImage()
         {
+            if (Selected)
+            {
+                return _selectedImage;
+            }
+
             return Enabled ? _enabledImage : _disabledImage;
         }
 

@@ -643,6 +643,10 @@ namespace Editors
             {
                 _view.MultiOptionsTop = new List<string>();
                 _view.MultiOptionsBottom = new List<IColorContainer>();
+                UpdateNextButtonEnabled(EEditorWizardStep.PaperBack);
+                _view.SelectOrCreateModeVisible = false;
+                _view.MultiOptionsModeVisible = true;
+                _view.SelectInksModeVisible = false;
             }
         }
 
@@ -660,6 +664,10 @@ namespace Editors
             {
                 _view.MultiOptionsTop = new List<string>();
                 _view.MultiOptionsBottom = new List<IColorContainer>();
+                UpdateNextButtonEnabled(EEditorWizardStep.Paper);
+                _view.SelectOrCreateModeVisible = false;
+                _view.MultiOptionsModeVisible = true;
+                _view.SelectInksModeVisible = false;
             }
         }
 
