@@ -164,9 +164,9 @@ namespace Editors
             this.btnEditor1.Selected = false;
             this.btnEditor1.TextVerticalCentered = true;
             this.btnEditor1.TransparentColor = Color.FromArgb(255, 0, 0);
-            this.btnEditor1.XRiteFontSize = (EFontSize)7;
-            this.btnEditor1.XRiteFontStyle = (EFontStyle)2;
-            this.btnEditor1.XRiteFontType = (EFontType)0;
+            this.btnEditor1.XRiteFontSize = EFontSize.Large;
+            this.btnEditor1.XRiteFontStyle = EFontStyle.Bold;
+            this.btnEditor1.XRiteFontType = EFontType.Default;
             this.btnEditor1.Click += new EventHandler(this.OnCreateClicked);
             // 
             // btnEditor2
@@ -182,9 +182,9 @@ namespace Editors
             this.btnEditor2.Selected = false;
             this.btnEditor2.TextVerticalCentered = true;
             this.btnEditor2.TransparentColor = Color.FromArgb(255, 0, 0);
-            this.btnEditor2.XRiteFontSize = (EFontSize)7;
-            this.btnEditor2.XRiteFontStyle = (EFontStyle)2;
-            this.btnEditor2.XRiteFontType = (EFontType)0;
+            this.btnEditor2.XRiteFontSize = EFontSize.Large;
+            this.btnEditor2.XRiteFontStyle = EFontStyle.Bold;
+            this.btnEditor2.XRiteFontType = EFontType.Default;
             this.btnEditor2.Click += new EventHandler(this.OnSecondaryAction);
             // 
             // PnlWizardCreateOrSelect

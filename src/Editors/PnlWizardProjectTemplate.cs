@@ -190,7 +190,7 @@ namespace Editors
       this.m_lblLaunchOnStartup.Name = "m_lblLaunchOnStartup";
       this.m_lblLaunchOnStartup.PaintBorder = false;
       this.m_lblLaunchOnStartup.XRiteFontSize = (EFontSize)6;
-      this.m_lblLaunchOnStartup.XRiteFontType = default(EFontType);
+      this.m_lblLaunchOnStartup.XRiteFontType = EFontType.Default;
       //
       // m_btnLaunchWizard
       //
@@ -204,9 +204,9 @@ namespace Editors
       this.m_btnLaunchWizard.Selected = false;
       this.m_btnLaunchWizard.TextVerticalCentered = true;
       this.m_btnLaunchWizard.TransparentColor = Color.FromArgb(255, 0, 0);
-      this.m_btnLaunchWizard.XRiteFontSize = (EFontSize)1;
-      this.m_btnLaunchWizard.XRiteFontStyle = default(EFontStyle);
-      this.m_btnLaunchWizard.XRiteFontType = default(EFontType);
+      this.m_btnLaunchWizard.XRiteFontSize = EFontSize.eSmall;
+      this.m_btnLaunchWizard.XRiteFontStyle = EFontStyle.Default;
+      this.m_btnLaunchWizard.XRiteFontType = EFontType.Default;
       this.m_btnLaunchWizard.Click += new EventHandler(this.OnLaunchOnStartup);
       //
       // PnlWizardProjectTemplate

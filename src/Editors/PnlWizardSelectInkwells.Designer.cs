@@ -263,7 +263,7 @@ namespace Editors
             this.m_btnEmpty.TransparentColor = System.Drawing.Color.FromArgb(255, 0, 0);
             this.m_btnEmpty.XRiteFontSize = XRite.UI.EFontSize.NCC_HugeEx;
             this.m_btnEmpty.XRiteFontStyle = XRite.UI.EFontStyle.NCC_Bold;
-            this.m_btnEmpty.XRiteFontType = XRite.UI.EFontType.NCC_wwwwwww;
+            this.m_btnEmpty.XRiteFontType = XRite.UI.EFontType.NCC_Regular;
             this.m_btnEmpty.Click += new System.EventHandler(this.OnEmptySelected);
             // 
             // m_btnCreate
@@ -281,7 +281,7 @@ namespace Editors
             this.m_btnCreate.TransparentColor = System.Drawing.Color.FromArgb(255, 0, 0);
             this.m_btnCreate.XRiteFontSize = XRite.UI.EFontSize.NCC_HugeEx;
             this.m_btnCreate.XRiteFontStyle = XRite.UI.EFontStyle.NCC_Bold;
-            this.m_btnCreate.XRiteFontType = XRite.UI.EFontType.NCC_wwwwwww;
+            this.m_btnCreate.XRiteFontType = XRite.UI.EFontType.NCC_Regular;
             this.m_btnCreate.Click += new System.EventHandler(this.OnCreateSelected);
             // 
             // PnlWizardSelectInkwells

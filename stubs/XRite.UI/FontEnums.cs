@@ -32,7 +32,7 @@ namespace XRite.UI
         FONT_1 = 2,
         Light = 3,
         NCC_WidthCondensed = 4,
-        NCC_wwwwwww = 5
+        NCC_Regular = 5
     }
 
     internal static class XRiteFont
