@@ -93,7 +93,7 @@ namespace IntelliTraxEditors
 					m_view.AddControl(panel);
 				}
 			}
-			EditorSelectedEvent(EEditorType.TARGET_EDITOR);
+			EditorSelectedEvent(DEFAULT_EDITOR);
 
             if (_applicationOptions.IsCapricorn)
             {

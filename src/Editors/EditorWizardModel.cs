@@ -520,7 +520,7 @@ namespace Editors
 
                 foreach (String colorName in arrTargetColorNames)
                 {
-                    l.Add((IColorContainer)_colorDataSource.LoadTargetColor(colorName, libraryName));
+                    l.Add(_colorDataSource.LoadTargetColor(colorName, libraryName));
                 }
             }
 
@@ -536,7 +536,7 @@ namespace Editors
 
             foreach (String inkName in arrTargetInksNames)
             {
-                l.Add((IColorContainer)_colorDataSource.LoadTargetColor(inkName, library));
+                l.Add(_colorDataSource.LoadTargetColor(inkName, library));
             }
 
             return l;

@@ -33,7 +33,7 @@ namespace Editors
             {
                 SynchronizedInvokeHelper.ExecuteOnCreateThread(
                     this,
-                    (MethodInvoker)delegate
+                    delegate
                     {
                         m_btnCreate.Text = value;
                     });
@@ -46,7 +46,7 @@ namespace Editors
             {
                 SynchronizedInvokeHelper.ExecuteOnCreateThread(
                     this,
-                    (MethodInvoker)delegate
+                    delegate
                     {
                         m_lstbxLibraries.RemoveAllItems();
                         foreach (string library in value)
@@ -68,7 +68,7 @@ namespace Editors
             {
                 SynchronizedInvokeHelper.ExecuteOnCreateThread(
                     this,
-                    (MethodInvoker)delegate
+                    delegate
                     {
                         m_lstbxLibraries.SelectListBoxIndex(value);
                     });
@@ -81,7 +81,7 @@ namespace Editors
             {
                 SynchronizedInvokeHelper.ExecuteOnCreateThread(
                     this,
-                    (MethodInvoker)delegate
+                    delegate
                     {
                         m_lstbxTargets.RemoveAllItems();
                         foreach (IColorContainer color in value)
@@ -103,7 +103,7 @@ namespace Editors
             {
                 SynchronizedInvokeHelper.ExecuteOnCreateThread(
                     this,
-                    (MethodInvoker)delegate
+                    delegate
                     {
                         m_lstbxTargets.SelectListBoxIndex(value);
                     });

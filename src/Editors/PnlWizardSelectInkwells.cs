@@ -107,7 +107,7 @@ namespace Editors
         public void SetSelectedInkwell(int selectedInkwellIndex)
         {
             this.SuspendLayout();
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < m_inkwells.Count; i++)
             {
                 m_inkwells[i].SetSelected(selectedInkwellIndex == i);
             }
@@ -131,7 +131,7 @@ namespace Editors
             SynchronizedInvokeHelper.ExecuteOnCreateThread(this, 
                 delegate
                 {
-                    if (unitIndex > -1 && unitIndex < 8)
+                    if (unitIndex > -1 && unitIndex < m_inkwells.Count)
                     {
                         m_inkwells[unitIndex].InkWellNumber = inkwellNumber;
                     }
@@ -143,7 +143,7 @@ namespace Editors
             SynchronizedInvokeHelper.ExecuteOnCreateThread(this, 
                 delegate
                 {
-                    if (unitIndex > -1 && unitIndex < 8)
+                    if (unitIndex > -1 && unitIndex < m_inkwells.Count)
                     {
                         m_inkwells[unitIndex].InkWellOn = color != Color.Empty;
                         m_inkwells[unitIndex].InkColor = color;
