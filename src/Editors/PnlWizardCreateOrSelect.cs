@@ -11,8 +11,8 @@ namespace Editors
     public class PnlWizardCreateOrSelect : ScalablePanel
     {
         #region members
-        private BtnEditor btnEditor1;
-        private BtnEditor btnEditor2;
+        private BtnEditor m_btnAction;
+        private BtnEditor m_btnSecondaryAction;
         private CtrlScalableListBox m_ctrlListBoxLibrary;
         #endregion
 
@@ -43,7 +43,7 @@ namespace Editors
                     this,
                     delegate
                         {
-                            btnEditor1.Text = value;
+                            m_btnAction.Text = value;
                         });
             }
         }
@@ -59,7 +59,7 @@ namespace Editors
                     this,
                     delegate
                         {
-                            btnEditor2.Text = value;
+                            m_btnSecondaryAction.Text = value;
                         });
             }
         }
@@ -75,7 +75,7 @@ namespace Editors
                     this,
                     delegate
                         {
-                            btnEditor2.Visible = value;
+                            m_btnSecondaryAction.Visible = value;
                         });
             }
         }
@@ -114,13 +114,13 @@ namespace Editors
         private void OnCreateClicked(object sender, EventArgs e)
         {
             GenericEventHandlerHelper.FireEvent(ActionClickedEvent);
-            btnEditor1.Selected = false;
+            m_btnAction.Selected = false;
         }
 
         private void OnSecondaryAction(object sender, EventArgs e)
         {
             GenericEventHandlerHelper.FireEvent(SecondaryActionClickedEvent);
-            btnEditor2.Selected = false;
+            m_btnSecondaryAction.Selected = false;
         }
         private void OnItemSelected(object sender, EventArgs e)
         {
@@ -133,8 +133,8 @@ namespace Editors
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PnlWizardCreateOrSelect));
             this.m_ctrlListBoxLibrary = new CtrlScalableListBox();
-            this.btnEditor1 = new BtnEditor();
-            this.btnEditor2 = new BtnEditor();
+            this.m_btnAction = new BtnEditor();
+            this.m_btnSecondaryAction = new BtnEditor();
             this.SuspendLayout();
             // 
             // m_ctrlListBoxLibrary
@@ -151,47 +151,47 @@ namespace Editors
             this.m_ctrlListBoxLibrary.VisibleItems = 5;
             this.m_ctrlListBoxLibrary.ListBoxItemSelected += new CtrlScalableListBox.ListBoxItemSelectedDelegate(this.OnItemSelected);
             // 
-            // btnEditor1
+            // m_btnAction
             // 
-            resources.ApplyResources(this.btnEditor1, "btnEditor1");
-            this.btnEditor1.BackColor = Color.Transparent;
-            this.btnEditor1.ForeColor = Color.White;
-            this.btnEditor1.Icon = null;
-            this.btnEditor1.IconLocation = new Point(0, 0);
-            this.btnEditor1.IconSize = new Size(0, 0);
-            this.btnEditor1.InActive = false;
-            this.btnEditor1.Name = "btnEditor1";
-            this.btnEditor1.Selected = false;
-            this.btnEditor1.TextVerticalCentered = true;
-            this.btnEditor1.TransparentColor = Color.FromArgb(255, 0, 0);
-            this.btnEditor1.XRiteFontSize = EFontSize.Large;
-            this.btnEditor1.XRiteFontStyle = EFontStyle.Bold;
-            this.btnEditor1.XRiteFontType = EFontType.Default;
-            this.btnEditor1.Click += new EventHandler(this.OnCreateClicked);
+            resources.ApplyResources(this.m_btnAction, "m_btnAction");
+            this.m_btnAction.BackColor = Color.Transparent;
+            this.m_btnAction.ForeColor = Color.White;
+            this.m_btnAction.Icon = null;
+            this.m_btnAction.IconLocation = new Point(0, 0);
+            this.m_btnAction.IconSize = new Size(0, 0);
+            this.m_btnAction.InActive = false;
+            this.m_btnAction.Name = "m_btnAction";
+            this.m_btnAction.Selected = false;
+            this.m_btnAction.TextVerticalCentered = true;
+            this.m_btnAction.TransparentColor = Color.FromArgb(255, 0, 0);
+            this.m_btnAction.XRiteFontSize = EFontSize.Large;
+            this.m_btnAction.XRiteFontStyle = EFontStyle.Bold;
+            this.m_btnAction.XRiteFontType = EFontType.Default;
+            this.m_btnAction.Click += new EventHandler(this.OnCreateClicked);
             // 
-            // btnEditor2
+            // m_btnSecondaryAction
             // 
-            resources.ApplyResources(this.btnEditor2, "btnEditor2");
-            this.btnEditor2.BackColor = Color.Transparent;
-            this.btnEditor2.ForeColor = Color.White;
-            this.btnEditor2.Icon = null;
-            this.btnEditor2.IconLocation = new Point(0, 0);
-            this.btnEditor2.IconSize = new Size(0, 0);
-            this.btnEditor2.InActive = false;
-            this.btnEditor2.Name = "btnEditor2";
-            this.btnEditor2.Selected = false;
-            this.btnEditor2.TextVerticalCentered = true;
-            this.btnEditor2.TransparentColor = Color.FromArgb(255, 0, 0);
-            this.btnEditor2.XRiteFontSize = EFontSize.Large;
-            this.btnEditor2.XRiteFontStyle = EFontStyle.Bold;
-            this.btnEditor2.XRiteFontType = EFontType.Default;
-            this.btnEditor2.Click += new EventHandler(this.OnSecondaryAction);
+            resources.ApplyResources(this.m_btnSecondaryAction, "m_btnSecondaryAction");
+            this.m_btnSecondaryAction.BackColor = Color.Transparent;
+            this.m_btnSecondaryAction.ForeColor = Color.White;
+            this.m_btnSecondaryAction.Icon = null;
+            this.m_btnSecondaryAction.IconLocation = new Point(0, 0);
+            this.m_btnSecondaryAction.IconSize = new Size(0, 0);
+            this.m_btnSecondaryAction.InActive = false;
+            this.m_btnSecondaryAction.Name = "m_btnSecondaryAction";
+            this.m_btnSecondaryAction.Selected = false;
+            this.m_btnSecondaryAction.TextVerticalCentered = true;
+            this.m_btnSecondaryAction.TransparentColor = Color.FromArgb(255, 0, 0);
+            this.m_btnSecondaryAction.XRiteFontSize = EFontSize.Large;
+            this.m_btnSecondaryAction.XRiteFontStyle = EFontStyle.Bold;
+            this.m_btnSecondaryAction.XRiteFontType = EFontType.Default;
+            this.m_btnSecondaryAction.Click += new EventHandler(this.OnSecondaryAction);
             // 
             // PnlWizardCreateOrSelect
             // 
             this.BackColor = Color.FromArgb(205, 205, 205);
-            this.Controls.Add(this.btnEditor2);
-            this.Controls.Add(this.btnEditor1);
+            this.Controls.Add(this.m_btnSecondaryAction);
+            this.Controls.Add(this.m_btnAction);
             this.Controls.Add(this.m_ctrlListBoxLibrary);
             this.Name = "PnlWizardCreateOrSelect";
             resources.ApplyResources(this, "$this");
