@@ -257,11 +257,11 @@ namespace IntelliTraxEditors
 				var profileTargetSecondCreateModel = new ProfileTargetSecondCreateModel(
 					new ProfilingTargetDataSourceFactory(), new ProfileTargetCalculator(), m_appLoader.Shower);
 				var profileTargetSecondCreateConstructor = new ProfileTargetSecondCreateConstructor(m_appLoader.Shower);
-            var targetFirstCreateLauncher = new ProfileTargetSecondCreateLauncher(
+            var profileTargetSecondCreateLauncher = new ProfileTargetSecondCreateLauncher(
 				profileTargetSecondCreateModel, profileTargetSecondCreateConstructor);
             //Create
                 var targetCreateModel = new ProfileTargetCreateModel(psProfileTargetCore, 
-					targetFirstCreateLauncher,
+					profileTargetSecondCreateLauncher,
 					new ProfilingTargetItem(), ApplicationOptions.ApplicationType);
                 var targetCreateConstructor = new ProfileTargetCreateConstructor(ats2INIFile, 
 											m_appLoader.Shower);
@@ -441,7 +441,7 @@ namespace IntelliTraxEditors
                     (new DefaultSettingsDataSourceFactory()).CreateDefaultSettingsDataSource();
                 var illumObs = ATSIIConstants.ILLUMOBS;
                 var density = ATSIIConstants.EDENSITYSTATUS;
-                var m_handheldManager = HandheldDeviceManager.GetInstance();
+                var handheldManager = HandheldDeviceManager.GetInstance();
                 m_capricornConnection = null;
                 m_libraryCreatorLauncherContainer = new LibraryCreatorLauncherContainer();
                 IHandheldConnectionLauncher handheldConnectionLauncher;
@@ -532,7 +532,7 @@ namespace IntelliTraxEditors
                     m_capricornConnection = new SimpleCapricornConnectionModel(capricornConnectionCreator,
                                                                                capricornConnectionCreator,
                                                                                capricornCalibrate,
-                                                                               m_handheldManager,
+                                                                               handheldManager,
                                                                                threadSafeInstrument,
                                                                                genericCapricornMeasurementModeContainer,
                                                                                instrumentOptions,
@@ -586,14 +586,14 @@ namespace IntelliTraxEditors
                 }
                 else
                 {
-                    handheldConnectionStatus = m_handheldManager;
+                    handheldConnectionStatus = handheldManager;
                     handheldConnectionLauncher =
                         new HandheldConnectionLauncher(new HandheldConnectionConstructor(
-                                     new HandheldConnectionModel(new SerialPortSystemInfoDefaults(), m_handheldManager,
+                                     new HandheldConnectionModel(new SerialPortSystemInfoDefaults(), handheldManager,
                                                                instrumentOptions.GetInstrumentName(),
                                                                HandheldDeviceManager.GetInstance(),
                                                                new SerialPortCommunicationHandler()),
-                                     m_handheldManager, m_appLoader.Shower), m_appLoader.Shower);
+                                     handheldManager, m_appLoader.Shower), m_appLoader.Shower);
                     wizardLauncher = new EditorsWizardLauncherIntelliTrax();
                 }
 
