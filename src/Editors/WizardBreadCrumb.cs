@@ -121,6 +121,20 @@ namespace Editors
             return Enabled ? _enabledCirclePen : _disabledCirclePen;
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                _enabledCircleBrush.Dispose();
+                _disabledCircleBrush.Dispose();
+                _selectedCircleBrush.Dispose();
+                _enabledCirclePen.Dispose();
+                _disabledCirclePen.Dispose();
+                _selectedCirclePen.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         private void InitializeComponent()
         {
             SuspendLayout();
